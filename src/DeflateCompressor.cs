@@ -46,9 +46,7 @@ namespace Deflate
                 }
                 byte[] bytTarget = ms.ToArray();
                 ms.Close();
-                string str = Convert.ToBase64String(bytTarget);
-
-                return str;
+                return Convert.ToBase64String(bytTarget);
             }
         }
 
